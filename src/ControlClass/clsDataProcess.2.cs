@@ -9,7 +9,7 @@ namespace MagEditWin10.ControlClass
     /// <summary>
     /// リーダーから読み込んだデータを加工する。
     /// </summary>
-    public class clsDataProcess
+    public partial class clsDataProcess
     {        /// <summary>
              /// データをファンクションマーク付のデータ形式に加工する。
              /// </summary>
@@ -18,7 +18,7 @@ namespace MagEditWin10.ControlClass
              /// <param name="track3"></param>
              /// <param name="track4"></param>
              /// <returns></returns>
-        public static string DataProcessing(IBuffer track1, IBuffer track2, IBuffer track3, IBuffer track4)
+        public static string DataProcessingWithFunctionMark(IBuffer track1, IBuffer track2, IBuffer track3, IBuffer track4)
         {
             //リーダから送られてきたトラックごとのデータを取得する。            
             var track1String = BufferToString(track1);

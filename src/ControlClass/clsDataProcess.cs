@@ -8,7 +8,7 @@ namespace MagEditWin10.ControlClass
     /// <summary>
     /// トラックバッファ整形クラス
     /// </summary>
-    public class clsDataProcess
+    public partial class clsDataProcess
     {
         /// <summary>
         /// トラック処理

@@ -51,6 +51,28 @@ namespace MagEditWin10.ControlClass
             return true;
         }
 
+        /// <summary>
+        /// イベントを外してリーダを解放する。次に接続されたリーダは改めて開いて占有する。
+        /// </summary>
+        private void CloseReader()
+        {
+            if (claimedReader != null)
+            {
+                claimedReader.ReleaseDeviceRequested -= OnReleaseDeviceRequested;
+                claimedReader.AamvaCardDataReceived -= OnAamvaCardDataReceived;
+                claimedReader.BankCardDataReceived -= OnBankCardDataReceived;
+                claimedReader.VendorSpecificDataReceived -= OnVendorSpecificDataReceived;
+                claimedReader.ErrorOccurred -= OnErrorOccurred;
+                claimedReader.Dispose();
+                claimedReader = null;
+            }
+            if (reader != null)
+            {
+                reader.Dispose();
+                reader = null;
+            }
+        }
+
         public void StartDeviceWatcher()
         {
             string device_selector = MagneticStripeReader.GetDeviceSelector(PosConnectionTypes.Local);
