@@ -166,21 +166,13 @@ namespace Windows.Devices.PointOfService
 
         private void Swipe(byte[] bytes)
         {
-            var fields = new List<byte[]>();
-            int start = 0;
-            for (int i = 0; i <= bytes.Length; i++)
-            {
-                if (i == bytes.Length || bytes[i] == (byte)'\t')
-                {
-                    fields.Add(new byte[i - start]);
-                    Array.Copy(bytes, start, fields[fields.Count - 1], 0, i - start);
-                    start = i + 1;
-                }
-            }
-            while (fields.Count < 5) { fields.Add(new byte[0]); }
+            // Latin-1 maps each byte to one character and back, so the track bytes pass unchanged.
+            var latin1 = Encoding.GetEncoding("ISO-8859-1");
+            var fields = new List<string>(latin1.GetString(bytes).Split('\t'));
+            while (fields.Count < 5) { fields.Add(""); }
 
-            var report = new MagneticStripeReaderReport(fields.GetRange(1, 4));
-            switch (Encoding.ASCII.GetString(fields[0]))
+            var report = new MagneticStripeReaderReport(fields.GetRange(1, 4).ConvertAll(latin1.GetBytes));
+            switch (fields[0])
             {
                 case "bank": BankCardDataReceived?.Invoke(this, new MagneticStripeReaderBankCardDataReceivedEventArgs(report)); break;
                 case "aamva": AamvaCardDataReceived?.Invoke(this, new MagneticStripeReaderAamvaCardDataReceivedEventArgs(report)); break;
