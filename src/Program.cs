@@ -33,7 +33,7 @@ namespace MagEditWin10
 
                         Application.Run(ApplicationMainForm);
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message, "エラー"); }
                     finally
                     {
                         // Releasing in finally frees the name even if Run throws, so the next

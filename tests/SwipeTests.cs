@@ -28,13 +28,15 @@ public sealed class RunningProgram : IDisposable
             WorkingDirectory = dir,
             UseShellExecute = false,
         };
-        start.EnvironmentVariables["MSR_DEVICE_FILE"] = Reader;
+        start.EnvironmentVariables["MSR_DEVICE_FILE"] = Reader + Path.PathSeparator + SecondReader;
         start.EnvironmentVariables["KEY_INPUT_LOG"] = KeyLog;
         process = Process.Start(start);
         WaitUntilReaderEnabled();
     }
 
     public string Reader => Path.Combine(dir, "reader");
+
+    public string SecondReader => Path.Combine(dir, "reader2");
 
     private string KeyLog => Path.Combine(dir, "keys.log");
 
@@ -143,6 +145,11 @@ public class SwipeTests
             program.Write(new SettingsXml { DisableIme = "False" });
             program.WaitUntilReaderEnabled();
             Assert.Equal(Expect(Typed("y"), Key(0x0D)), program.Swipe("vendor\ty\n", 4));
+
+            // A second reader plugged in while one is held leaves the held one typing once.
+            File.WriteAllText(program.SecondReader, "");
+            Thread.Sleep(1000);
+            Assert.Equal(Expect(Typed("z"), Key(0x0D)), program.Swipe("vendor\tz\n", 4));
         }
     }
 }

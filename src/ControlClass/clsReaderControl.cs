@@ -84,15 +84,19 @@ namespace MagEditWin10.ControlClass
                 watcher = DeviceInformation.CreateWatcher(device_selector);
                 watcher.Added += DeviceWatcher_Added;
                 watcher.Removed += DeviceWatcher_Removed;
+                // Stop finishes later, and Start is only allowed once the watcher has stopped.
+                watcher.Stopped += (sender, args) => sender.Start();
             }
 
             // A running watcher is stopped first so that Start begins a fresh enumeration.
-            if (watcher.Status == DeviceWatcherStatus.Started)
+            if (watcher.Status == DeviceWatcherStatus.Started || watcher.Status == DeviceWatcherStatus.EnumerationCompleted)
             {
                 watcher.Stop();
             }
-
-            watcher.Start();
+            else if (watcher.Status != DeviceWatcherStatus.Stopping)
+            {
+                watcher.Start();
+            }
         }
 
         /// <summary>
@@ -100,7 +104,8 @@ namespace MagEditWin10.ControlClass
         /// </summary>
         private async void DeviceWatcher_Added(DeviceWatcher sender, DeviceInformation args)
         {
-            if (await OpenReader(args))
+            // Only one reader is held; another one, or the held one enumerated again, is left alone.
+            if (claimedReader == null && await OpenReader(args))
             {
                 if (reader != null && await ClaimReader())
                 {
@@ -125,7 +130,8 @@ namespace MagEditWin10.ControlClass
 
         private void DeviceWatcher_Removed(DeviceWatcher sender, DeviceInformationUpdate args)
         {
-            // No check is made that the removed device is the claimed one.
+            // Only the removal of the held reader closes it.
+            if (reader != null && reader.DeviceId != args.Id) { return; }
             CloseReader();
             Utilities.DoChangedTrayIcon(false);
         }

@@ -1,7 +1,7 @@
 // Stand-in for Windows.Devices.PointOfService (Windows Runtime), for a magnetic stripe reader:
-// the reader is the file that MSR_DEVICE_FILE names. Once enabled, each line appended to it is a
-// swipe, read as raw bytes: kind<TAB>track1<TAB>track2<TAB>track3<TAB>track4, where kind is bank,
-// aamva, vendor or error. Events are raised on a worker thread, as on Windows.
+// a reader is a file that MSR_DEVICE_FILE names (several are separated by ':'). Once enabled, each
+// line appended to it is a swipe, read as raw bytes: kind<TAB>track1<TAB>track2<TAB>track3<TAB>track4,
+// where kind is bank, aamva, vendor or error. Events are raised on a worker thread, as on Windows.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -77,6 +77,8 @@ namespace Windows.Devices.PointOfService
         private readonly string path;
 
         private MagneticStripeReader(string path) { this.path = path; }
+
+        public string DeviceId => path;
 
         public static string GetDeviceSelector(PosConnectionTypes connectionTypes)
         {
