@@ -75,7 +75,7 @@ namespace Windows.Devices.Enumeration
             if (!Monitor.TryEnter(pollLock)) { return; }
             try
             {
-                if (timer == null) { return; }
+                if (Status == DeviceWatcherStatus.Stopping || Status == DeviceWatcherStatus.Stopped) { return; }
                 foreach (var path in paths)
                 {
                     bool exists = File.Exists(path);
