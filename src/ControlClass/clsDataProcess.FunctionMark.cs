@@ -61,7 +61,7 @@ namespace MagEditWin10.ControlClass
             byte[] data;
             CryptographicBuffer.CopyToByteArray(buffer, out data);
             // Encoding.UTF8 swaps invalid bytes for replacement characters instead of throwing.
-            // NUL bytes survive this step and are removed at the end of DataProcessing.
+            // NUL bytes survive this step and are removed at the end of DataProcessingWithFunctionMark.
             return System.Text.Encoding.UTF8.GetString(data,0,data.Length);
         }
     }
