@@ -29,7 +29,7 @@ namespace MagEditWin10.ControlClass
             Win32API.INPUT[] inputs = ToInput(msg);
 
             // The size argument must be the marshalled INPUT size, or SendInput inserts nothing.
-            uint uSent = Win32API.SendInput(inputs.Length, inputs, Marshal.SizeOf(typeof(Win32API.INPUT)));
+            Win32API.SendInput(inputs.Length, inputs, Marshal.SizeOf(typeof(Win32API.INPUT)));
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace MagEditWin10.ControlClass
         public static void KeySend(VKCode vkCode, bool bExtend)
         {
             Win32API.INPUT[] inputs = ToInput(vkCode, bExtend);
-            uint uSent = Win32API.SendInput(inputs.Length,inputs,Marshal.SizeOf(typeof(Win32API.INPUT)));
+            Win32API.SendInput(inputs.Length,inputs,Marshal.SizeOf(typeof(Win32API.INPUT)));
         }
         
         /// <summary>
@@ -50,7 +50,7 @@ namespace MagEditWin10.ControlClass
         public static void KeySend()
         {
             Win32API.INPUT[] inputs = ToInputCtrlV();
-            uint uSent = Win32API.SendInput(inputs.Length,inputs,Marshal.SizeOf( typeof(Win32API.INPUT)));
+            Win32API.SendInput(inputs.Length,inputs,Marshal.SizeOf( typeof(Win32API.INPUT)));
         }
         
         
@@ -134,28 +134,28 @@ namespace MagEditWin10.ControlClass
 
             inputs[0].ki.wVk = (ushort)VKCode.VK_LCONTROL;
             inputs[0].ki.wScan = (ushort)Win32API.MapVirtualKey(inputs[0].ki.wVk, 0);
-            inputs[0].ki.dwFlags = (ushort)KEYEVENTF_KEYDOWN;
+            inputs[0].ki.dwFlags = KEYEVENTF_KEYDOWN;
             inputs[0].ki.time = 0;
             inputs[0].ki.dwExtraInfo = IntPtr.Zero;
 
             inputs[1].type = INPUT_KEYBOARD;
             inputs[1].ki.wVk = (ushort)VKCode.VK_V;
             inputs[1].ki.wScan = (ushort)Win32API.MapVirtualKey(inputs[1].ki.wVk, 0);
-            inputs[1].ki.dwFlags = (ushort)KEYEVENTF_KEYDOWN;
+            inputs[1].ki.dwFlags = KEYEVENTF_KEYDOWN;
             inputs[1].ki.time = 0;
             inputs[1].ki.dwExtraInfo = IntPtr.Zero;
 
             inputs[2].type = INPUT_KEYBOARD;
             inputs[2].ki.wVk = (ushort)VKCode.VK_V;
             inputs[2].ki.wScan = (ushort)Win32API.MapVirtualKey(inputs[2].ki.wVk, 0);
-            inputs[2].ki.dwFlags = (ushort)KEYEVENTF_KEYUP;
+            inputs[2].ki.dwFlags = KEYEVENTF_KEYUP;
             inputs[2].ki.time = 0;
             inputs[2].ki.dwExtraInfo = IntPtr.Zero;
 
             inputs[3].type = INPUT_KEYBOARD;
             inputs[3].ki.wVk = (ushort)VKCode.VK_LCONTROL;
             inputs[3].ki.wScan = (ushort)Win32API.MapVirtualKey(inputs[3].ki.wVk, 0);
-            inputs[3].ki.dwFlags = (ushort)KEYEVENTF_KEYUP;
+            inputs[3].ki.dwFlags = KEYEVENTF_KEYUP;
             inputs[3].ki.time = 0;
             inputs[3].ki.dwExtraInfo = IntPtr.Zero;
 
