@@ -1,3 +1,4 @@
+using MagEditWin10.Common;
 using MagEditWin10.Config;
 using MagEditWin10.ControlClass;
 using System;
@@ -93,7 +94,7 @@ public class SwipeTests
     private static IEnumerable<string> Typed(string text) =>
         text.SelectMany(c => new[] { $"unicode {(int)c:X4} down", $"unicode {(int)c:X4} up" });
 
-    private static IEnumerable<string> Key(int vk, string extended = "") => new[] { $"vk {vk:X2} down{extended}", $"vk {vk:X2} up{extended}" };
+    private static IEnumerable<string> Key(VKCode vk, string extended = "") => new[] { $"vk {(int)vk:X2} down{extended}", $"vk {(int)vk:X2} up{extended}" };
 
     private static string[] Expect(params IEnumerable<string>[] parts) => parts.SelectMany(p => p).ToArray();
 
@@ -102,7 +103,7 @@ public class SwipeTests
     {
         using (var program = new RunningProgram(new SettingsXml()))
         {
-            Assert.Equal(Expect(new[] { Ime }, Typed("%B1234"), Key(0x0D)), program.Swipe("vendor\t%B1234\n", 15));
+            Assert.Equal(Expect(new[] { Ime }, Typed("%B1234"), Key(VKCode.VK_RETURN)), program.Swipe("vendor\t%B1234\n", 15));
         }
     }
 
@@ -113,7 +114,7 @@ public class SwipeTests
         using (var program = new RunningProgram(settings))
         {
             // Every kind of report is typed; an error types its partial data.
-            Assert.Equal(Expect(Typed("b"), Key(0x0D), Typed("a"), Key(0x0D), Typed("e"), Key(0x0D)),
+            Assert.Equal(Expect(Typed("b"), Key(VKCode.VK_RETURN), Typed("a"), Key(VKCode.VK_RETURN), Typed("e"), Key(VKCode.VK_RETURN)),
                 program.Swipe("bank\tb\naamva\t\ta\nerror\t\t\te\n", 18));
 
             // Characters 3 to 6 of the card data.
@@ -121,7 +122,7 @@ public class SwipeTests
             settings.PartSend = "True";
             settings.SendLength = "4";
             program.Write(settings);
-            Assert.Equal(Expect(Typed("1234"), Key(0x0D)), program.Swipe("vendor\t%B123456\n", 10));
+            Assert.Equal(Expect(Typed("1234"), Key(VKCode.VK_RETURN)), program.Swipe("vendor\t%B123456\n", 10));
 
             // A start past the end sends nothing, not even the suffix.
             settings.StartPostion = "9";
@@ -131,12 +132,12 @@ public class SwipeTests
             // Prefix and suffix slots in order, with the extended flag where the key has it.
             settings = new SettingsXml { DisableIme = "False", Prefix2 = "2", Suffix1 = "0", Suffix3 = "6" };
             program.Write(settings);
-            Assert.Equal(Expect(Key(0x09), Typed("x"), Key(0x25, " extended")), program.Swipe("vendor\tx\n", 6));
+            Assert.Equal(Expect(Key(VKCode.VK_TAB), Typed("x"), Key(VKCode.VK_LEFT, " extended")), program.Swipe("vendor\tx\n", 6));
 
             // Paste mode sends Ctrl+V instead of the characters; disableime sends the IME-off message first.
             settings = new SettingsXml { CopyPaste = "True", DisableIme = "True" };
             program.Write(settings);
-            Assert.Equal(Expect(new[] { Ime }, new[] { "vk A2 down", "vk 56 down", "vk 56 up", "vk A2 up" }, Key(0x0D)),
+            Assert.Equal(Expect(new[] { Ime }, new[] { "vk A2 down", "vk 56 down", "vk 56 up", "vk A2 up" }, Key(VKCode.VK_RETURN)),
                 program.Swipe("vendor\tx\n", 7));
 
             // A reader that goes away and comes back is opened afresh and types once.
@@ -144,12 +145,12 @@ public class SwipeTests
             Thread.Sleep(1000);
             program.Write(new SettingsXml { DisableIme = "False" });
             program.WaitUntilReaderEnabled();
-            Assert.Equal(Expect(Typed("y"), Key(0x0D)), program.Swipe("vendor\ty\n", 4));
+            Assert.Equal(Expect(Typed("y"), Key(VKCode.VK_RETURN)), program.Swipe("vendor\ty\n", 4));
 
             // A second reader plugged in while one is held leaves the held one typing once.
             File.WriteAllText(program.SecondReader, "");
             Thread.Sleep(1000);
-            Assert.Equal(Expect(Typed("z"), Key(0x0D)), program.Swipe("vendor\tz\n", 4));
+            Assert.Equal(Expect(Typed("z"), Key(VKCode.VK_RETURN)), program.Swipe("vendor\tz\n", 4));
         }
     }
 }
